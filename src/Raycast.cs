@@ -1,0 +1,115 @@
+using UnityEngine;
+
+public partial class Raycast : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {   
+        // The placed boxes on the pillars start hidden, and each one is shown only when its
+        // matching cube is delivered.
+        boxR.active = false;
+        boxG.active = false;
+        boxY.active = false;
+        boxP.active = false;
+        win.enabled = false;
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Win shows once four placements have been counted. Clicking a pillar again after placing
+        // still adds to WinIndex, because the have flags are never cleared.
+        if(WinIndex == 4)
+        {
+            win.enabled = true;
+        }
+        if(Input.GetMouseButtonDown(0))
+        {
+
+            Ray ray;
+            RaycastHit hit;
+            ray= Camera.main.ScreenPointToRay(Input.mousePosition);
+
+            if(Physics.Raycast(ray, out hit))
+            {
+                // Only the first collider hit by the ray counts, so a cube hidden behind another
+                // object cannot be picked up.
+                if(hit.collider.gameObject==cube1)
+                    {
+                        xText.GetComponent<UnityEngine.UI.Text>().color = Color.red;
+                        cube1.active = false;
+                        haveRed = true;
+                    }
+
+                else if(hit.collider.gameObject==cubeGreen)
+                {
+                    greenText.GetComponent<UnityEngine.UI.Text>().color = Color.green;
+                    cubeGreen.active = false;
+                    // Only the green pickup adds to BoxIndex. WinIndex counts placements, not
+                    // pickups.
+                    BoxIndex++;
+                    haveGreen = true;
+
+                    
+                }
+
+                else if(hit.collider.gameObject==cubeYellow)
+                {
+                    yellowText.GetComponent<UnityEngine.UI.Text>().color = Color.yellow;
+                    cubeYellow.active = false;
+                    haveYellow = true;
+                }
+                else if(hit.collider.gameObject==cubePurple)
+                {
+                    purpleText.GetComponent<UnityEngine.UI.Text>().color = Color.magenta;
+                    cubePurple.active = false;
+                    havePurple = true;
+                }
+
+                //cylinder functions
+                else if(hit.collider.gameObject==cylP)
+                {
+                    // A pillar click does nothing until the matching cube has been collected.
+                    if(havePurple == true)
+                    {
+                        // The Color constructor takes values from 0 to 1, so 227 is above range in
+                        // every channel and the text shows as white rather than light grey.
+                        purpleText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        boxP.active = true;
+                        WinIndex ++;
+                    }
+                }
+
+                else if(hit.collider.gameObject==cylR)
+                {
+                    if(haveRed == true)
+                    {
+                        xText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        boxR.active = true;
+                        WinIndex ++;
+                    }
+                }
+
+                else if(hit.collider.gameObject==cylY)
+                {
+                    if(haveYellow == true)
+                    {
+                        yellowText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        boxY.active = true;
+                        WinIndex ++;
+                    }
+                }
+                else if((hit.collider.gameObject==cylG) && (haveGreen == true))
+                {
+                    greenText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                    boxG.active = true;
+                    WinIndex ++;
+                }
+                    
+            }
+           
+
+        }
+    }
+}
