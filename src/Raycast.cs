@@ -2,6 +2,30 @@ using UnityEngine;
 
 public partial class Raycast : MonoBehaviour
 {
+    public GameObject cube1;
+    public GameObject cubeGreen;
+    public GameObject cubeYellow;
+    public GameObject cubePurple;
+    public GameObject cylR;
+    public GameObject cylG;
+    public GameObject cylY;
+    public GameObject cylP;
+    public GameObject boxR;
+    public GameObject boxG;
+    public GameObject boxY;
+    public GameObject boxP;
+    public GameObject xText;
+    public GameObject greenText;
+    public GameObject yellowText;
+    public GameObject purpleText;
+    public UnityEngine.UI.Text win;
+    public bool haveRed;
+    public bool haveGreen;
+    public bool haveYellow;
+    public bool havePurple;
+    public int WinIndex;
+    public int BoxIndex;
+
     // Start is called before the first frame update
     void Start()
     {   

@@ -5,6 +5,34 @@ public partial class cameras : MonoBehaviour
 {
     public bool frontview = true;
     public bool view1 = true;
+    public bool view2;
+    public bool view3;
+    public bool view4;
+    public bool view5;
+    public bool view6;
+    public bool door;
+    public bool codeOn1;
+    public bool codeOn2;
+    public bool codeOn3;
+    public Camera cam1;
+    public Camera cam2;
+    public Camera cam3;
+    public Camera cam4;
+    public Camera cam5;
+    public Camera cam6;
+    public Button right;
+    public Button left;
+    public Button back;
+    public Button turn;
+    public Button forward;
+    public GameObject code;
+    public GameObject doorB;
+    public GameObject codeBut1;
+    public GameObject codeBut2;
+    public GameObject codeBut3;
+    public Text codeText1;
+    public Text codeText2;
+    public Text codeText3;
 
     // Start is called before the first frame update
     void Start()
