@@ -42,8 +42,8 @@ public partial class Raycast : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Win shows once four placements have been counted. Clicking a pillar again after placing
-        // still adds to WinIndex, because the have flags are never cleared.
+        // Win shows once four placements have been counted. Placing a cube clears its have flag, so
+        // each cube counts once.
         if(WinIndex == 4)
         {
             win.enabled = true;
@@ -97,10 +97,9 @@ public partial class Raycast : MonoBehaviour
                     // A pillar click does nothing until the matching cube has been collected.
                     if(havePurple == true)
                     {
-                        // The Color constructor takes values from 0 to 1, so 227 is above range in
-                        // every channel and the text shows as white rather than light grey.
-                        purpleText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        purpleText.GetComponent<UnityEngine.UI.Text>().color = new Color(227f / 255, 227f / 255, 227f / 255);
                         boxP.active = true;
+                        havePurple = false;
                         WinIndex ++;
                     }
                 }
@@ -109,8 +108,9 @@ public partial class Raycast : MonoBehaviour
                 {
                     if(haveRed == true)
                     {
-                        xText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        xText.GetComponent<UnityEngine.UI.Text>().color = new Color(227f / 255, 227f / 255, 227f / 255);
                         boxR.active = true;
+                        haveRed = false;
                         WinIndex ++;
                     }
                 }
@@ -119,15 +119,17 @@ public partial class Raycast : MonoBehaviour
                 {
                     if(haveYellow == true)
                     {
-                        yellowText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                        yellowText.GetComponent<UnityEngine.UI.Text>().color = new Color(227f / 255, 227f / 255, 227f / 255);
                         boxY.active = true;
+                        haveYellow = false;
                         WinIndex ++;
                     }
                 }
                 else if((hit.collider.gameObject==cylG) && (haveGreen == true))
                 {
-                    greenText.GetComponent<UnityEngine.UI.Text>().color = new Color(227, 227, 227);
+                    greenText.GetComponent<UnityEngine.UI.Text>().color = new Color(227f / 255, 227f / 255, 227f / 255);
                     boxG.active = true;
+                    haveGreen = false;
                     WinIndex ++;
                 }
                     
