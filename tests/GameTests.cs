@@ -11,7 +11,7 @@ public class GameTests
 
     public GameTests() => game.Act("");
 
-    void Click(string name) => game.Act($"click {Game.Points[name].x} {Game.Points[name].y}");
+    void Click(string name) => Act($"click {Game.Points[name].x} {Game.Points[name].y}");
 
     void Act(params string[] actions)
     {
