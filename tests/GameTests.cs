@@ -69,8 +69,8 @@ public class GameTests
         var walk = new[]
         {
             ("forward", "cam6"), ("back", "cam1"), ("right", "cam5"), ("left", "cam3"), ("right", "cam4"),
-            ("turn", "cam5"), ("right", "cam2"), ("forward", "cam1"), ("back", "cam2"), ("turn", "cam3"),
-            ("turn", "cam2"), ("left", "cam4"), ("left", "cam2"), ("right", "cam5"), ("turn", "cam4"),
+            ("turn", "cam5"), ("right", "cam2"), ("forward", "cam1"), ("back", "cam2"), ("back", "cam2"),
+            ("turn", "cam3"), ("turn", "cam2"), ("left", "cam4"), ("left", "cam2"), ("right", "cam5"), ("turn", "cam4"),
         };
         foreach (var (press, cam) in walk)
         {
